@@ -51,6 +51,11 @@ namespace HUM232U
            }
            catch (Exception)
            {
+               // The tick thread is stopped before the offline view is posted, so no later tick
+               // hides the login panel again. T is still null if the failure happens before the
+               // tick thread is created.
+               if (T != null)
+                   T.Abort();
                this.BeginInvoke(new ShowLoadString(ShowLoadingStringTips), new object[] {""});
 
                this.BeginInvoke(new ShowOffline(ShowOfflinepic));
@@ -64,9 +69,6 @@ namespace HUM232U
                {
                    MessageBox.Show("登录失败，请重新登录。");
                }
-               // T is still null if the failure happens before the tick thread is created.
-               if (T != null)
-                   T.Abort();
            }
        }
 
@@ -255,6 +257,7 @@ namespace HUM232U
          delegate void ShowOffline();
        private void ShowOfflinepic()
        {
+           panel_login.Visible = true;
            picMSNLoading.Hide();
            picMSNOnline.Hide();
            picMSNOffline.Show();
