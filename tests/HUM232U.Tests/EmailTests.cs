@@ -46,14 +46,9 @@ namespace HUM232U.Tests
             File.Delete(sensorFile);
         }
 
-        /// <summary>Starts the main window and clicks its Email button.</summary>
         private void Open()
         {
-            temper = new TEMPer();
-            temper.Show();
-            Ui.Click(Ui.Get<Button>(temper, "btn_email"));
-            email = Ui.Get<Email>(temper, "email");
-            Assert.True(email.Visible);
+            email = Ui.OpenFromMainWindow<Email>(out temper, "btn_email", "email");
         }
 
         private T Control<T>(string name)

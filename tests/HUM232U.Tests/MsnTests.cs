@@ -34,14 +34,9 @@ namespace HUM232U.Tests
             Properties.Settings.Default.Save();
         }
 
-        /// <summary>Starts the main window and clicks its MSN button.</summary>
         private void Open()
         {
-            temper = new TEMPer();
-            temper.Show();
-            Ui.Click(Ui.Get<Button>(temper, "btn_msn"));
-            msn = Ui.Get<MSN>(temper, "msn");
-            Assert.True(msn.Visible);
+            msn = Ui.OpenFromMainWindow<MSN>(out temper, "btn_msn", "msn");
         }
 
         private T Control<T>(string name)

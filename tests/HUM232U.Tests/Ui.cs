@@ -18,6 +18,17 @@ namespace HUM232U.Tests
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>Starts the main window as Program.Main does and clicks the button that shows one of its windows.</summary>
+        public static T OpenFromMainWindow<T>(out TEMPer temper, string button, string window) where T : Form
+        {
+            temper = new TEMPer();
+            temper.Show();
+            Click(Get<Button>(temper, button));
+            T form = Get<T>(temper, window);
+            Assert.True(form.Visible);
+            return form;
+        }
+
         /// <summary>A mouse click: raises Click, which also toggles a check box.</summary>
         public static void Click(Control control)
         {
