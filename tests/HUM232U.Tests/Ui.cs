@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,7 +61,7 @@ namespace HUM232U.Tests
         public static List<string> CloseMessageBoxes()
         {
             List<string> texts = new List<string>();
-            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (form.GetType().Name == "MessageBoxForm")
                 {
@@ -88,14 +89,6 @@ namespace HUM232U.Tests
             action();
             closer.Dispose();
             return text;
-        }
-
-        private static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form form in forms)
-            {
-                yield return form;
-            }
         }
     }
 }
