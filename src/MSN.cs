@@ -107,7 +107,7 @@ namespace HUM232U
                                  "  \n Average: " + TEMPer.vsensor.TempAvg.ToString("F2") +
                                  "  \n HUM %RH： " + TEMPer.vsensor.HUM.ToString("F2") +"  \n HUM MAX %RH ： " + TEMPer.vsensor.HUMmax.ToString("F2") +
                                  "  \n HUM min %RH： " + TEMPer.vsensor.HUMmin.ToString("F2") +
-                                 "  \n HUM average %RH： " + TEMPer.vsensor.HUM.ToString("F2") +
+                                 "  \n HUM average %RH： " + TEMPer.vsensor.HUMavg.ToString("F2") +
                                  "  \n DEWpoint: " + TEMPer.vsensor.Dew.ToString("F2") + " \n";
 
                         sender.SendMessage(value);

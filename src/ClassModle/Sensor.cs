@@ -9,6 +9,7 @@ namespace HUM232U.ClassModle
     public class Sensor
     {
         private double tempSum = 0;
+        private double humSum = 0;
         private int count = 0;
 
         public DateTime Time { get; private set; }
@@ -19,6 +20,7 @@ namespace HUM232U.ClassModle
         public double HUM { get; private set; }
         public double HUMmax { get; private set; }
         public double HUMmin { get; private set; }
+        public double HUMavg { get; private set; }
         public double Dew { get; private set; }
         public double OutTemp { get; private set; }
         public double OutHUM { get; private set; }
@@ -32,6 +34,7 @@ namespace HUM232U.ClassModle
             }
             count++;
             tempSum += temperature;
+            humSum += hum;
 
             Time = DateTime.Now;
             Temperature = temperature;
@@ -41,6 +44,7 @@ namespace HUM232U.ClassModle
             HUM = hum;
             HUMmax = Math.Max(HUMmax, hum);
             HUMmin = Math.Min(HUMmin, hum);
+            HUMavg = humSum / count;
             Dew = DewPoint(temperature, hum);
             OutTemp = outTemp;
             OutHUM = outHum;

@@ -120,10 +120,17 @@ namespace HUM232U.Tests
             File.WriteAllText(sensorFile, "23.456,45.2\n");
             Environment.SetEnvironmentVariable("SENSOR_FILE", sensorFile);
             Assert.True(Ui.Until(() => TEMPer.vsensor != null, 5));
+            // no further readings until the next is written
+            Environment.SetEnvironmentVariable("SENSOR_FILE", null);
             server.Say(Ann + ": 1");
             AssertSent("Temperature: 23.46", 0);
             AssertSent("HUM %RH： 45.20", 0);
+            File.WriteAllText(sensorFile, "23.456,55.2\n");
+            Environment.SetEnvironmentVariable("SENSOR_FILE", sensorFile);
+            Assert.True(Ui.Until(() => TEMPer.vsensor.HUM == 55.2, 5));
             Environment.SetEnvironmentVariable("SENSOR_FILE", null);
+            server.Say(Ann + ": 1");
+            AssertSent("HUM average %RH： 50.20", 0);
             File.Delete(sensorFile);
             Assert.Equal(1, Count(server.Output, "Real-time temperature"));
         }
