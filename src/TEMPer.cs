@@ -14,7 +14,6 @@ namespace HUM232U
         private System.Windows.Forms.Timer timer_read;
 
         public static Sensor vsensor = null;
-        public static bool language = false;
 
         private RDingHelp helps = new RDingHelp();
         private Email email = null;
