@@ -25,7 +25,7 @@ namespace HUM232U
 
        private void StartMSN()
        {
-           Thread T = null;
+           Thread tickThread = null;
            // Each attempt uses a new Messenger, so handlers are attached once per instance and the
            // field points at the latest attempt.
            messenger = new Messenger();
@@ -37,12 +37,12 @@ namespace HUM232U
                    // synchronizing are not missed.
                    messenger.SynchronizationCompleted += new Messenger.SynchronizationCompletedHandler(messenger_SynchronizationCompleted);
                    messenger.ConversationCreated += new Messenger.ConversationCreatedHandler(messenger_ConversationCreated);
-                   T = new System.Threading.Thread(new System.Threading.ThreadStart(LoadTimeTipsFun));
-                   T.Start();
+                   tickThread = new System.Threading.Thread(new System.Threading.ThreadStart(LoadTimeTipsFun));
+                   tickThread.Start();
                    // Connect blocks until sign-in ends, so the tick thread runs only during this
                    // call and is stopped right after.
                    messenger.Connect(MSNname.Text, MSNpassword.Text);
-                   T.Abort();
+                   tickThread.Abort();
                    // The tick thread is stopped first, so no later tick can replace this online
                    // text; ticks already queued run before it.
                    this.BeginInvoke(new ShowLoadString(ShowLoadingStringTips), new object[] { MSNname.Text+" is OnLine."});
@@ -52,10 +52,10 @@ namespace HUM232U
            catch (Exception)
            {
                // The tick thread is stopped before the offline view is posted, so no later tick
-               // hides the login panel again. T is still null if the failure happens before the
-               // tick thread is created.
-               if (T != null)
-                   T.Abort();
+               // hides the login panel again. tickThread is still null if the failure happens
+               // before the tick thread is created.
+               if (tickThread != null)
+                   tickThread.Abort();
                this.BeginInvoke(new ShowLoadString(ShowLoadingStringTips), new object[] {""});
 
                this.BeginInvoke(new ShowOffline(ShowOfflinepic));
@@ -100,9 +100,8 @@ namespace HUM232U
                    }
                    else
                    {
-                       string value = "";
                         // Each value uses two decimals, e.g. 23.456 becomes "23.46".
-                        value = "Temperature: " + TEMPer.vsensor.Temperature.ToString("F2") +
+                        string value = "Temperature: " + TEMPer.vsensor.Temperature.ToString("F2") +
                                  " \n Max: " + TEMPer.vsensor.TempMax.ToString("F2")+" \n Min: " + TEMPer.vsensor.TempMin.ToString("F2") +
                                  "  \n Average: " + TEMPer.vsensor.TempAvg.ToString("F2") +
                                  "  \n HUM %RH： " + TEMPer.vsensor.HUM.ToString("F2") +"  \n HUM MAX %RH ： " + TEMPer.vsensor.HUMmax.ToString("F2") +
@@ -154,7 +153,7 @@ namespace HUM232U
            try
            {
                // The name is saved before validation, so it is kept even if the login then fails.
-               Properties.Settings.Default.MSNname = MSNname.Text.ToString();
+               Properties.Settings.Default.MSNname = MSNname.Text;
                Properties.Settings.Default.Save();
 
                int dwFlag = 0;
@@ -169,10 +168,9 @@ namespace HUM232U
                        picMSNOffline.Hide();
                        picMSNOnline.Hide();
                        picMSNLoading.Show();
-                       MSNLoad MSNLoad = new MSNLoad(StartMSN);
                        // Runs StartMSN on a pool thread so the window stays responsive while
                        // Connect blocks.
-                       IAsyncResult r = MSNLoad.BeginInvoke(null, null);
+                       new MSNLoad(StartMSN).BeginInvoke(null, null);
                    }
                    else
                    {
@@ -278,13 +276,13 @@ namespace HUM232U
        /// </summary>
        private void LoadTimeTipsFun()
        {
-           string String="";
-           int setp = 1;
+           string text="";
+           int step = 1;
            while (true)
            {
-               String = setp.ToString()+"     Loading......";
-               this.BeginInvoke(new ShowLoadString2(ShowLoadingStringTips), new object[] { String});
-               setp++;
+               text = step.ToString()+"     Loading......";
+               this.BeginInvoke(new ShowLoadString2(ShowLoadingStringTips), new object[] { text});
+               step++;
                Thread.Sleep(1000);
            }
 
@@ -313,8 +311,8 @@ namespace HUM232U
            if (checkBox_msnAutoLogin.Checked)
            {
                Properties.Settings.Default.MSNAutoLogin = true;
-               Properties.Settings.Default.MSNname = MSNname.Text.ToString();
-               Properties.Settings.Default.MSNpassword = ProtectPassword(MSNpassword.Text.ToString());
+               Properties.Settings.Default.MSNname = MSNname.Text;
+               Properties.Settings.Default.MSNpassword = ProtectPassword(MSNpassword.Text);
                Properties.Settings.Default.Save();
            }
            else
@@ -380,16 +378,11 @@ namespace HUM232U
                        picMSNOnline.Hide();
                        picMSNLoading.Show();
 
-                       MSNLoad MSNLoad = new MSNLoad(StartMSN);
-                       IAsyncResult r = MSNLoad.BeginInvoke(null, null);
-                   }
-                   else
-                   {
+                       new MSNLoad(StartMSN).BeginInvoke(null, null);
                    }
                }
-               catch (Exception ex)
+               catch (Exception)
                {
-                   string str = ex.Message.ToString();
                }
            }
        }
