@@ -148,7 +148,7 @@ namespace HUM232U
        }
 
        //login
-       private void btnMSNLoad_Click_1(object sender, EventArgs e)
+       private void btnMSNLoad_Click(object sender, EventArgs e)
        {
            try
            {
@@ -223,7 +223,7 @@ namespace HUM232U
            // The login panel is restored whether or not a connection was open.
            panel_login.Visible = true;
            lb_hellomsnloading.Visible = false;
-           s.Visible = false;
+           btn_MSNlogout.Visible = false;
        }
 
        //delegate
@@ -293,7 +293,7 @@ namespace HUM232U
        {
            panel_login.Visible = false;
            lb_hellomsnloading.Visible = true;
-           s.Visible = true;
+           btn_MSNlogout.Visible = true;
            lb_hellomsnloading.Text = Svalue;
        }
        //msn loding time show
@@ -304,7 +304,7 @@ namespace HUM232U
        }
 
        //auto login
-       private void checkBox_msnAutoLogin_CheckedChanged(object sender, EventArgs e)
+       private void checkBox_msnAutoLogin_Click(object sender, EventArgs e)
        {
            // Wired to Click; the check box has already toggled when Click fires, so Checked holds
            // the new state.
@@ -389,7 +389,7 @@ namespace HUM232U
 
        private void MSN_Load(object sender, EventArgs e)
        {
-           s.Visible = false;
+           btn_MSNlogout.Visible = false;
            lb_hellomsnloading.Visible = false;
            msnautologin();
        }

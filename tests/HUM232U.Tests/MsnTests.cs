@@ -140,12 +140,12 @@ namespace HUM232U.Tests
         {
             Open();
             LogIn();
-            Control<Button>("s").PerformClick();
+            Control<Button>("btn_MSNlogout").PerformClick();
             AssertSent("CHG HDN", 0);
             AssertSent("OUT", 0);
             Assert.Empty(Contacts);
             Assert.True(Control<Panel>("panel_login").Visible);
-            Assert.False(Control<Button>("s").Visible);
+            Assert.False(Control<Button>("btn_MSNlogout").Visible);
         }
 
         [Fact]
